@@ -1,0 +1,6 @@
+internal interface IValueProvider
+{
+    bool IsReady();
+    object GetValue();
+    void Reset();
+}

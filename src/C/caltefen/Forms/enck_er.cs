@@ -1,0 +1,48 @@
+using System.Windows.Forms;
+
+sealed class MainForm : Form
+{
+    private System.ComponentModel.IContainer components;
+
+    private dz _activeTarget;
+
+    internal MainForm()
+    {
+        InitializeComponent();
+    }
+    public dz GetActiveTarget()
+    {
+        return _activeTarget;
+    }
+    public void SetActiveTarget(dz target)
+    {
+        _activeTarget = target;
+    }
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && (components != null))
+        {
+            components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+    private void InitializeComponent()
+    {
+        System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
+        this.SuspendLayout();
+        this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
+        this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+        this.ClientSize = new System.Drawing.Size(331, 301);
+        this.Font = new System.Drawing.Font(Resources.arh(81410894), 9F);
+        this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+        this.Icon = ((System.Drawing.Icon)(resources.GetObject(Resources.arh(81407788))));
+        this.KeyPreview = true;
+        this.MaximizeBox = false;
+        this.MinimizeBox = false;
+        this.Name = Resources.arh(81423584);
+        this.ShowInTaskbar = false;
+        this.Text = Resources.arh(81423494);
+        this.ResumeLayout(false);
+
+    }
+}

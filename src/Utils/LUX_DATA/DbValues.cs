@@ -1,0 +1,71 @@
+using System;
+using System.Data.Common;
+
+internal sealed class SettingBinder {
+	private string groupName;
+	private ConfigStore store;
+	private ConfigSection section;
+	private string key;
+
+	public SettingBinder (ConfigSection section, string groupName, string key) {
+		SetSection (section);
+		this.groupName = groupName;
+		SetKey (key);
+		store = new ConfigStore (key, true);
+	}
+
+	public ConfigSection GetSection () {
+		return section;
+	}
+
+	public void SetSection (ConfigSection value) {
+		section = value;
+	}
+
+	public string GetKey () {
+		return key;
+	}
+
+	public void SetKey (string value) {
+		key = value;
+	}
+
+	public void Save (string name, ValueKind kind, object value) {
+		switch (kind) {
+		case ValueKind.String:
+			store.aht (groupName, name, (string)value, true);
+			return;
+		case ValueKind.Boolean:
+			store.aht (groupName, name, (bool)value, true);
+			return;
+		case ValueKind.Integer:
+			store.aht (groupName, name, (int)value, true);
+			return;
+		default:
+			return;
+		}
+	}
+
+	public object Load (string name, ValueKind kind, object defaultValue) {
+		object result = null;
+		switch (kind) {
+		case ValueKind.String:
+			result = store.aht (groupName, name, (string)defaultValue);
+			break;
+		case ValueKind.Boolean:
+			result = store.aht (groupName, name, (bool)defaultValue);
+			break;
+		case ValueKind.Integer:
+			result = store.aht (groupName, name, (int)defaultValue);
+			break;
+		default:
+			break;
+		}
+		return result;
+	}
+
+	public void Release () {
+		store.ahu ();
+		store = null;
+	}
+}

@@ -1,0 +1,5 @@
+public sealed class NameHolder {
+	public readonly string Value;
+
+	public NameHolder (string value) { Value = value; }
+}
