@@ -4,17 +4,17 @@ sealed class MainForm : Form
 {
     private System.ComponentModel.IContainer components;
 
-    private dz _activeTarget;
+    private CacheFileIO _activeTarget;
 
     internal MainForm()
     {
         InitializeComponent();
     }
-    public dz GetActiveTarget()
+    public CacheFileIO GetActiveTarget()
     {
         return _activeTarget;
     }
-    public void SetActiveTarget(dz target)
+    public void SetActiveTarget(CacheFileIO target)
     {
         _activeTarget = target;
     }
