@@ -1,0 +1,13 @@
+public sealed class ConfigSection
+{
+    private readonly SectionHeader header;
+
+    public ConfigSection(SectionHeader header)
+    {
+        this.header = header;
+    }
+    public SectionHeader bmj()
+    {
+        return header;
+    }
+}

@@ -1,0 +1,25 @@
+public sealed class SectionHeader
+{
+    private readonly string name;
+    private readonly string description;
+    private readonly RecordInfo record;
+
+    public SectionHeader(string name, string description, RecordInfo record)
+    {
+        this.name = name;
+        this.description = description;
+        this.record = record;
+    }
+    public string akn()
+    {
+        return name;
+    }
+    public string akm()
+    {
+        return description;
+    }
+    public RecordInfo bni()
+    {
+        return record;
+    }
+}
