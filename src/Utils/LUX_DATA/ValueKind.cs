@@ -1,0 +1,5 @@
+internal enum ValueKind {
+	String,
+	Boolean,
+	Integer
+}
