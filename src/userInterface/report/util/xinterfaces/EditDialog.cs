@@ -1,0 +1,40 @@
+using System.Windows.Forms;
+
+sealed class EditDialog : Form
+{
+    private System.ComponentModel.IContainer components;
+
+    private DialogPresenter _presenter;
+
+    internal EditDialog()
+    {
+        InitializeComponent();
+    }
+    public void acj(DialogPresenter presenter)
+    {
+        _presenter = presenter;
+        this.Text = _presenter.Draft().bmj().akn();
+    }
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && (components != null))
+        {
+            components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+    private void InitializeComponent()
+    {
+        this.SuspendLayout();
+        this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
+        this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+        this.ClientSize = new System.Drawing.Size(331, 301);
+        this.Font = new System.Drawing.Font(Resources.arh(81410894), 9F);
+        this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+        this.MaximizeBox = false;
+        this.MinimizeBox = false;
+        this.ShowInTaskbar = false;
+        this.ResumeLayout(false);
+
+    }
+}
