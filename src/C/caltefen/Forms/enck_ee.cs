@@ -8,7 +8,7 @@ public sealed class ItemList : List<ConfigEntry>
 
         foreach (ConfigEntry entry in this)
         {
-            if (entry.Path == fieldName)
+            if (entry.Path.ToLower() == fieldName)
                 return entry;
         }
         return null;
