@@ -92,27 +92,37 @@ public class FormsTests
     }
 
     [Fact]
-    public void ConfirmChangesShowsDraftUntilClosed()
+    public void ConfirmChangesShowsDraftAndConfirmsOnlyOnOk()
     {
         var draft = new ConfigSection(new SectionHeader("Draft", "Unsaved", new RecordInfo(1, DateTime.Now, DateTime.Now, (Author)0, "r")));
         string shown = null;
-        EventHandler close = (s, e) =>
+        bool confirm = false;
+        EventHandler answer = (s, e) =>
         {
             var dialog = Application.OpenForms.OfType<EditDialog>().FirstOrDefault();
             if (dialog != null && dialog.Visible)
             {
                 shown = dialog.Text;
-                dialog.Close();
+                if (confirm)
+                {
+                    dialog.OkButton.PerformClick();
+                }
+                else
+                {
+                    dialog.Close();
+                }
             }
         };
-        Application.Idle += close;
+        Application.Idle += answer;
         try
         {
+            Assert.False(new DialogPresenter(draft).ConfirmChanges());
+            confirm = true;
             Assert.True(new DialogPresenter(draft).ConfirmChanges());
         }
         finally
         {
-            Application.Idle -= close;
+            Application.Idle -= answer;
         }
         Assert.Equal("Draft", shown);
     }

@@ -20,8 +20,7 @@ internal sealed class DialogPresenter
         try
         {
             dialog.acj(this);
-            dialog.ShowDialog();
-            result = true;
+            result = dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK;
         } finally {
             System.IDisposable disposable = dialog;
             disposable.Dispose();
