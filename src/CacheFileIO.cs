@@ -2,21 +2,21 @@ public sealed class CacheFileIO : FileIoBase
 {
     public void WriteHeader(string header)
     {
-        BinaryStream stream = oj(Resources.arh(81407982), false);
+        BinaryStream stream = oj(Resources.GetString(81407982), false);
         stream.arr(header);
         stream.bqr();
     }
 
     public ConfigEntry ReadHeader()
     {
-        BinaryStream stream = oj(Resources.arh(81407998), false);
+        BinaryStream stream = oj(Resources.GetString(81407998), false);
         stream.bqr();
         return this.oj(stream);
     }
 
     public EntryList ReadEntries()
     {
-        BinaryStream stream = oj(Resources.arh(81407876), false);
+        BinaryStream stream = oj(Resources.GetString(81407876), false);
         stream.bqr();
 
         uint count = stream.bqi();

@@ -19,16 +19,16 @@ sealed class DataSetExporter
 
     public System.Data.DataSet BuildDataSet()
     {
-        var ds = new System.Data.DataSet(Resources.arh(81434664));
-        var dt = new System.Data.DataTable(Resources.arh(81434687));
-        dt.Columns.Add(Resources.arh(81434826), typeof(string));
-        dt.Columns.Add(Resources.arh(81434840), typeof(string));
-        dt.Columns.Add(Resources.arh(81434856), typeof(string));
-        dt.Columns.Add(Resources.arh(81434867), typeof(int));
-        dt.Columns.Add(Resources.arh(81434755), typeof(string));
-        dt.Columns.Add(Resources.arh(81434775), typeof(bool));
-        dt.Columns.Add(Resources.arh(81434814), typeof(string));
-        dt.Columns.Add(Resources.arh(81436495), typeof(string));
+        var ds = new System.Data.DataSet(Resources.GetString(81434664));
+        var dt = new System.Data.DataTable(Resources.GetString(81434687));
+        dt.Columns.Add(Resources.GetString(81434826), typeof(string));
+        dt.Columns.Add(Resources.GetString(81434840), typeof(string));
+        dt.Columns.Add(Resources.GetString(81434856), typeof(string));
+        dt.Columns.Add(Resources.GetString(81434867), typeof(int));
+        dt.Columns.Add(Resources.GetString(81434755), typeof(string));
+        dt.Columns.Add(Resources.GetString(81434775), typeof(bool));
+        dt.Columns.Add(Resources.GetString(81434814), typeof(string));
+        dt.Columns.Add(Resources.GetString(81436495), typeof(string));
         ds.Tables.Add(dt);
 
         var dr = dt.NewRow();
@@ -63,7 +63,7 @@ sealed class DataSetExporter
             int idx;
             foreach (var item in rows)
             {
-                idx = BndSrc.Find(Resources.arh(81410356), (System.Guid)item[Resources.arh(81410356)]);
+                idx = BndSrc.Find(Resources.GetString(81410356), (System.Guid)item[Resources.GetString(81410356)]);
                 if (idx > -1)
                 {
                     row = ((System.Data.DataRowView)BndSrc[idx]).Row;
@@ -112,7 +112,7 @@ sealed class DataSetExporter
         foreach (System.Data.DataRow row in MasterTable.Rows)
         {
             // get child table rows
-            childs = ds.Tables[ChildTableName].Select(string.Format(Resources.arh(81436503), ChildTableMasterIdName, ((System.Guid)row[MasterTableId]).ToString()));
+            childs = ds.Tables[ChildTableName].Select(string.Format(Resources.GetString(81436503), ChildTableMasterIdName, ((System.Guid)row[MasterTableId]).ToString()));
 
             for (int i = 0; i < childs.Length; i++)
             {

@@ -36,7 +36,7 @@ sealed class EditDialog : Form
         this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.ClientSize = new System.Drawing.Size(331, 301);
-        this.Font = new System.Drawing.Font(Resources.arh(81410894), 9F);
+        this.Font = new System.Drawing.Font(Resources.GetString(81410894), 9F);
         this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
         this.MaximizeBox = false;
         this.MinimizeBox = false;

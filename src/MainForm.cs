@@ -33,15 +33,15 @@ sealed class MainForm : Form
         this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.ClientSize = new System.Drawing.Size(331, 301);
-        this.Font = new System.Drawing.Font(Resources.arh(81410894), 9F);
+        this.Font = new System.Drawing.Font(Resources.GetString(81410894), 9F);
         this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-        this.Icon = ((System.Drawing.Icon)(resources.GetObject(Resources.arh(81407788))));
+        this.Icon = ((System.Drawing.Icon)(resources.GetObject(Resources.GetString(81407788))));
         this.KeyPreview = true;
         this.MaximizeBox = false;
         this.MinimizeBox = false;
-        this.Name = Resources.arh(81423584);
+        this.Name = Resources.GetString(81423584);
         this.ShowInTaskbar = false;
-        this.Text = Resources.arh(81423494);
+        this.Text = Resources.GetString(81423494);
         this.ResumeLayout(false);
 
     }

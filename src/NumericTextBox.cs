@@ -16,13 +16,13 @@ public sealed class NumericTextBox : TextBox
     {
         InitializeComponent();
         TextAlign = HorizontalAlignment.Right;
-        _userFormat = new CultureInfo(Resources.arh(81410835)).NumberFormat;
-        _userFormat.CurrencyDecimalSeparator = Resources.arh(81410863);
-        _userFormat.CurrencyGroupSeparator = Resources.arh(81410855);
+        _userFormat = new CultureInfo(Resources.GetString(81410835)).NumberFormat;
+        _userFormat.CurrencyDecimalSeparator = Resources.GetString(81410863);
+        _userFormat.CurrencyGroupSeparator = Resources.GetString(81410855);
         _userFormat.CurrencyNegativePattern = 1;
         _userFormat.CurrencySymbol = string.Empty;
-        _userFormat.NumberDecimalSeparator = Resources.arh(81410863);
-        _userFormat.NumberGroupSeparator = Resources.arh(81410855);
+        _userFormat.NumberDecimalSeparator = Resources.GetString(81410863);
+        _userFormat.NumberGroupSeparator = Resources.GetString(81410855);
         ApplyValue(0);
         UpdateUI();
     }
@@ -125,7 +125,7 @@ public sealed class NumericTextBox : TextBox
         int beforeTextLength = Text.Length;
         try
         {
-            string formattedValue = _value.ToString(Resources.arh(81410879), _userFormat);
+            string formattedValue = _value.ToString(Resources.GetString(81410879), _userFormat);
             _disableChanges = true;
             Text = formattedValue;
             _disableChanges = false;
@@ -194,13 +194,13 @@ public sealed class NumericTextBox : TextBox
         string currText = Text.Substring(0, selectionStart);
         int beforeNumOfSpaces = currText.Split(' ').Length;
 
-        bool isAddedToDecimal = Text.Substring(selectionStart, selectionLength).Contains(Resources.arh(81410863));
+        bool isAddedToDecimal = Text.Substring(selectionStart, selectionLength).Contains(Resources.GetString(81410863));
 
         string modifiedText = Text;
         modifiedText = modifiedText.Remove(selectionStart, selectionLength);
 
         if (isAddedToDecimal)
-            keypress += Resources.arh(81410863);
+            keypress += Resources.GetString(81410863);
 
         modifiedText = modifiedText.Insert(selectionStart, keypress);
         try
@@ -264,7 +264,7 @@ public sealed class NumericTextBox : TextBox
         if (ReadOnly) { return; }
         if (char.IsDigit(e.KeyChar))
         {
-            if (GetDecimalDigits() == 0 && Text == Resources.arh(81410871))
+            if (GetDecimalDigits() == 0 && Text == Resources.GetString(81410871))
             {
                 Text = e.KeyChar.ToString();
                 SelectionStart = Text.Length;

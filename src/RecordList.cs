@@ -4,6 +4,6 @@ public sealed class RecordList : List<NameHolder>
 {
     public void GetCompEnum()
     {
-        Add(new NameHolder(Resources.arh(81404887)));
+        Add(new NameHolder(Resources.GetString(81404887)));
     }
 }

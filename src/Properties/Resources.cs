@@ -35,7 +35,7 @@ internal static class Resources
         { 81436503, "{0} = '{1}'" },
     };
 
-    public static string arh(int id)
+    public static string GetString(int id)
     {
         return strings[id];
     }
