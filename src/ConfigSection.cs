@@ -6,7 +6,7 @@ public sealed class ConfigSection
     {
         this.header = header;
     }
-    public SectionHeader bmj()
+    public SectionHeader GetHeader()
     {
         return header;
     }

@@ -32,9 +32,9 @@ sealed class DataSetExporter
         ds.Tables.Add(dt);
 
         var dr = dt.NewRow();
-        dr[0] = GetSource().bmj().akn();
-        dr[1] = GetSource().bmj().akm();
-        dr[3] = GetSource().bmj().bni().Id;
+        dr[0] = GetSource().GetHeader().GetName();
+        dr[1] = GetSource().GetHeader().GetDescription();
+        dr[3] = GetSource().GetHeader().GetRecord().Id;
         dt.Rows.Add(dr);
 
         return ds;

@@ -14,7 +14,7 @@ sealed class EditDialog : Form
     public void acj(DialogPresenter presenter)
     {
         _presenter = presenter;
-        this.Text = _presenter.Draft().bmj().akn();
+        this.Text = _presenter.Draft().GetHeader().GetName();
     }
     protected override void Dispose(bool disposing)
     {

@@ -10,15 +10,15 @@ public sealed class SectionHeader
         this.description = description;
         this.record = record;
     }
-    public string akn()
+    public string GetName()
     {
         return name;
     }
-    public string akm()
+    public string GetDescription()
     {
         return description;
     }
-    public RecordInfo bni()
+    public RecordInfo GetRecord()
     {
         return record;
     }
