@@ -1,17 +1,17 @@
 internal sealed class DialogPresenter
 {
     private ConfigSection section;
-    public DialogPresenter(ConfigSection jivar)
+    public DialogPresenter(ConfigSection draft)
     {
-        Draft(jivar);
+        SetDraft(draft);
     }
-    public ConfigSection Draft()
+    public ConfigSection GetDraft()
     {
         return this.section;
     }
-    public void Draft(ConfigSection jivar)
+    public void SetDraft(ConfigSection draft)
     {
-        this.section = jivar;
+        this.section = draft;
     }
     public bool ConfirmChanges()
     {
@@ -19,7 +19,7 @@ internal sealed class DialogPresenter
         var dialog = new EditDialog();
         try
         {
-            dialog.acj(this);
+            dialog.SetPresenter(this);
             result = dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK;
         } finally {
             System.IDisposable disposable = dialog;

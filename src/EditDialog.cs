@@ -11,10 +11,10 @@ sealed class EditDialog : Form
     {
         InitializeComponent();
     }
-    public void acj(DialogPresenter presenter)
+    public void SetPresenter(DialogPresenter presenter)
     {
         _presenter = presenter;
-        this.Text = _presenter.Draft().GetHeader().GetName();
+        this.Text = _presenter.GetDraft().GetHeader().GetName();
     }
     protected override void Dispose(bool disposing)
     {
