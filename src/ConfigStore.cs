@@ -8,31 +8,31 @@ internal sealed class ConfigStore {
 		key = Registry.CurrentUser.CreateSubKey (name, writable);
 	}
 
-	public void aht (string group, string name, string value, bool flush) {
+	public void SetValue (string group, string name, string value, bool flush) {
 		Write (group, name, value, flush);
 	}
 
-	public void aht (string group, string name, bool value, bool flush) {
+	public void SetValue (string group, string name, bool value, bool flush) {
 		Write (group, name, value.ToString (), flush);
 	}
 
-	public void aht (string group, string name, int value, bool flush) {
+	public void SetValue (string group, string name, int value, bool flush) {
 		Write (group, name, value, flush);
 	}
 
-	public string aht (string group, string name, string defaultValue) {
+	public string GetValue (string group, string name, string defaultValue) {
 		return Convert.ToString (Read (group, name, defaultValue));
 	}
 
-	public bool aht (string group, string name, bool defaultValue) {
+	public bool GetValue (string group, string name, bool defaultValue) {
 		return Convert.ToBoolean (Read (group, name, defaultValue));
 	}
 
-	public int aht (string group, string name, int defaultValue) {
+	public int GetValue (string group, string name, int defaultValue) {
 		return Convert.ToInt32 (Read (group, name, defaultValue));
 	}
 
-	public void ahu () {
+	public void Close () {
 		key.Close ();
 	}
 

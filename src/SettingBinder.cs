@@ -33,13 +33,13 @@ internal sealed class SettingBinder {
 	public void Save (string name, ValueKind kind, object value) {
 		switch (kind) {
 		case ValueKind.String:
-			store.aht (groupName, name, (string)value, true);
+			store.SetValue (groupName, name, (string)value, true);
 			return;
 		case ValueKind.Boolean:
-			store.aht (groupName, name, (bool)value, true);
+			store.SetValue (groupName, name, (bool)value, true);
 			return;
 		case ValueKind.Integer:
-			store.aht (groupName, name, (int)value, true);
+			store.SetValue (groupName, name, (int)value, true);
 			return;
 		default:
 			return;
@@ -50,13 +50,13 @@ internal sealed class SettingBinder {
 		object result = null;
 		switch (kind) {
 		case ValueKind.String:
-			result = store.aht (groupName, name, (string)defaultValue);
+			result = store.GetValue (groupName, name, (string)defaultValue);
 			break;
 		case ValueKind.Boolean:
-			result = store.aht (groupName, name, (bool)defaultValue);
+			result = store.GetValue (groupName, name, (bool)defaultValue);
 			break;
 		case ValueKind.Integer:
-			result = store.aht (groupName, name, (int)defaultValue);
+			result = store.GetValue (groupName, name, (int)defaultValue);
 			break;
 		default:
 			break;
@@ -65,7 +65,7 @@ internal sealed class SettingBinder {
 	}
 
 	public void Release () {
-		store.ahu ();
+		store.Close ();
 		store = null;
 	}
 }
