@@ -12,31 +12,31 @@ public sealed class BinaryStream
         reader = new BinaryReader(file);
         writer = new BinaryWriter(file);
     }
-    public void arr(string value)
+    public void Write(string value)
     {
         writer.Write(value);
     }
-    public void bqr()
+    public void Flush()
     {
         writer.Flush();
     }
-    public uint bqi()
+    public uint ReadUInt32()
     {
         return reader.ReadUInt32();
     }
-    public int bpz()
+    public int ReadInt32()
     {
         return reader.ReadInt32();
     }
-    public DateTime bqf()
+    public DateTime ReadDateTime()
     {
         return DateTime.FromBinary(reader.ReadInt64());
     }
-    public byte bpy()
+    public byte ReadByte()
     {
         return reader.ReadByte();
     }
-    public string bqe()
+    public string ReadString()
     {
         return reader.ReadString();
     }

@@ -1,11 +1,11 @@
 public abstract class FileIoBase
 {
-    protected BinaryStream oj(string fileName, bool exclusive)
+    protected BinaryStream Open(string fileName, bool exclusive)
     {
         return new BinaryStream(fileName);
     }
-    protected ConfigEntry oj(BinaryStream stream)
+    protected ConfigEntry ReadEntry(BinaryStream stream)
     {
-        return new ConfigEntry(stream.bqe(), stream.bqe(), stream.bqe(), (Author)stream.bpy(), stream.bqe(), stream.bpy() != 0, stream.bqe());
+        return new ConfigEntry(stream.ReadString(), stream.ReadString(), stream.ReadString(), (Author)stream.ReadByte(), stream.ReadString(), stream.ReadByte() != 0, stream.ReadString());
     }
 }
