@@ -73,9 +73,9 @@ public class FormsTests
             object sender = null;
             int calls = 0;
             EventHandler removed = (s, e) => calls += 100;
-            box.AddTextChanged((s, e) => { sender = s; calls++; });
-            box.AddTextChanged(removed);
-            box.RemoveTextChanged(removed);
+            box.AddButtonClick((s, e) => { sender = s; calls++; });
+            box.AddButtonClick(removed);
+            box.RemoveButtonClick(removed);
             box.BrowseButton.PerformClick();
             Assert.Equal(1, calls);
             Assert.Same(box, sender);

@@ -10,7 +10,7 @@ partial class TextButtonBox {
 	protected override void Dispose(bool disposing) {
 		if (disposing) {
 			if (buttonClickHandlers != null) {
-				RemoveTextChanged (new EventHandler (HandleLoad));
+				RemoveButtonClick (new EventHandler (HandleLoad));
 			}
 
 			if (BrowseButton != null) {

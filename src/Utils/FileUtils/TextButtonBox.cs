@@ -13,10 +13,10 @@ public sealed partial class TextButtonBox : UserControl {
 
 	public TextButtonBox () {
 		InitializeComponent ();
-		AddTextChanged (new EventHandler (HandleLoad));
+		AddButtonClick (new EventHandler (HandleLoad));
 	}
 
-	public void AddTextChanged (EventHandler handler) {
+	public void AddButtonClick (EventHandler handler) {
 		EventHandler previous;
 		EventHandler current = buttonClickHandlers;
 
@@ -27,7 +27,7 @@ public sealed partial class TextButtonBox : UserControl {
 		} while ((Object)current != (Object)previous);
 	}
 
-	public void RemoveTextChanged (EventHandler handler) {
+	public void RemoveButtonClick (EventHandler handler) {
 		EventHandler previous;
 		EventHandler current = buttonClickHandlers;
 
