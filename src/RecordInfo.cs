@@ -8,12 +8,12 @@ public sealed class RecordInfo
     public readonly Author Creator;
     public readonly string Label;
 
-    public RecordInfo(int i, DateTime dateInicio, DateTime dateFinal, Author func, string s)
+    public RecordInfo(int id, DateTime createdOn, DateTime modifiedOn, Author creator, string label)
     {
-        this.Id = i;
-        this.CreatedOn = dateInicio;
-        this.ModifiedOn = dateFinal;
-        this.Creator = func;
-        this.Label = s;
+        this.Id = id;
+        this.CreatedOn = createdOn;
+        this.ModifiedOn = modifiedOn;
+        this.Creator = creator;
+        this.Label = label;
     }
 }
