@@ -229,7 +229,7 @@ public sealed class NumericTextBox : TextBox
     {
         _disableChanges = true;
         decimal tempValue = GetNumericValue();
-        _value = new decimal(-1, -1, -1, false, 0);
+        _value = decimal.MaxValue;
         ApplyValue(tempValue);
         _disableChanges = false;
     }
@@ -239,7 +239,7 @@ public sealed class NumericTextBox : TextBox
         decimal tempValue = GetNumericValue();
         if (tempValue != 0)
         {
-            _value = new decimal(-1, -1, -1, false, 0);
+            _value = decimal.MaxValue;
             ApplyValue(tempValue);
         }
         _disableChanges = false;
