@@ -22,8 +22,7 @@ internal sealed class DialogPresenter
             dialog.SetPresenter(this);
             result = dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK;
         } finally {
-            System.IDisposable disposable = dialog;
-            disposable.Dispose();
+            dialog.Dispose();
         }
         return result;
     }

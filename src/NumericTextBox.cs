@@ -28,7 +28,7 @@ public sealed class NumericTextBox : TextBox
     }
     public string GetDecimalSeparator()
     {
-        return _userFormat.CurrencyDecimalSeparator; ;
+        return _userFormat.CurrencyDecimalSeparator;
     }
     public void SetDecimalSeparator(string value)
     {
@@ -95,13 +95,12 @@ public sealed class NumericTextBox : TextBox
             if (Text.Trim().Length > 0)
 
             {
-                decimal getVal = Convert.ToDecimal(Text.Trim(), _userFormat);
-                result = getVal;
+                result = Convert.ToDecimal(Text.Trim(), _userFormat);
                 if ((result > _maxValue)) { result = _maxValue; }
             }
 
         }
-        catch (Exception ex)
+        catch (Exception)
         {
             result = 0;
         }
@@ -130,7 +129,7 @@ public sealed class NumericTextBox : TextBox
             Text = formattedValue;
             _disableChanges = false;
         }
-        catch (Exception ex)
+        catch (Exception)
         {
             Text = string.Empty;
         }
@@ -214,7 +213,7 @@ public sealed class NumericTextBox : TextBox
 
         int newIndex = (selectionStart + 1 > Text.Length) ? Text.Length : selectionStart + 1;
 
-        currText = currText = string.IsNullOrEmpty(Text) ? Text : Text.Substring(0, newIndex);
+        currText = string.IsNullOrEmpty(Text) ? Text : Text.Substring(0, newIndex);
         int afterNumOfSpaces = currText.Split(' ').Length;
 
         int cursorPosition = selectionStart + 1 - (beforeNumOfSpaces - afterNumOfSpaces);
