@@ -11,7 +11,7 @@ public sealed class NumericTextBox : TextBox
     private bool _disableChanges;
     private NumberFormatInfo _userFormat;
     private decimal _value;
-    private bool _exponentialFormat = true;
+    private bool _allowBlank = true;
     public NumericTextBox()
     {
         InitializeComponent();
@@ -148,11 +148,11 @@ public sealed class NumericTextBox : TextBox
     }
     public bool GetAllowBlank()
     {
-        return _exponentialFormat;
+        return _allowBlank;
     }
     public void SetAllowBlank(Boolean value)
     {
-        _exponentialFormat = value;
+        _allowBlank = value;
     }
     private void BackspaceHandler()
     {
@@ -220,7 +220,7 @@ public sealed class NumericTextBox : TextBox
         SelectionStart = cursorPosition;
 
     }
-    private void getformatting(string pressedKey)
+    private void ProcessKeypress(string pressedKey)
     {
         ProcessKeypress(pressedKey, SelectionStart, SelectionLength);
     }
@@ -273,7 +273,7 @@ public sealed class NumericTextBox : TextBox
 
             if ((SelectionLength > 0) || (GetDecimalDigits() == 0))
             {
-                getformatting(e.KeyChar.ToString());
+                ProcessKeypress(e.KeyChar.ToString());
                 e.Handled = true;
                 return;
             }
@@ -375,7 +375,7 @@ public sealed class NumericTextBox : TextBox
                         SelectionLength = Text.Length;
                     }
                     else if (SelectionLength > 0)
-                        getformatting(string.Empty);
+                        ProcessKeypress(string.Empty);
                     else
                         BackspaceHandler();
 
@@ -391,7 +391,7 @@ public sealed class NumericTextBox : TextBox
                         SelectionLength = Text.Length;
                     }
                     else if (SelectionLength > 0)
-                        getformatting(string.Empty);
+                        ProcessKeypress(string.Empty);
                     else
                         DeleteHandler();
 
