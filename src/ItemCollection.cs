@@ -15,7 +15,7 @@ public sealed class ItemCollection : List<NamedCategory>
         s = s.ToLower();
         foreach (NamedCategory item in this)
         {
-            if (!(item.LowerName == s)) continue;
+            if (item.LowerName != s) continue;
             return item;
         }
         return null;
